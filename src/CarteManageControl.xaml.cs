@@ -126,7 +126,7 @@ namespace Solredex.CC.CarteManageUserControl
             webBrowser = new WebBrowserOverlayWF(border);
             System.Windows.Forms.WebBrowser browser = webBrowser.WebBrowser;
             browser.IsWebBrowserContextMenuEnabled = false;//禁用右键
-            string url = string.Format("http://203.0.113.10/Client/ClientTemplate?accountID={0}&r={1}",AppStaticHelper.AppStaticData.CurrentUserInfo.ID,System.Guid.NewGuid().ToString());
+            string url = string.Format(Properties.Settings.Default.cmuc_ClientPagesAddress + "/Client/ClientTemplate?accountID={0}&r={1}",AppStaticHelper.AppStaticData.CurrentUserInfo.ID,System.Guid.NewGuid().ToString());
             browser.Navigate(new Uri(url));
         }
 
@@ -140,7 +140,7 @@ namespace Solredex.CC.CarteManageUserControl
             webBrowser = new WebBrowserOverlayWF(border);
             System.Windows.Forms.WebBrowser browser = webBrowser.WebBrowser;
             browser.IsWebBrowserContextMenuEnabled = false;//禁用右键
-            string url = string.Format("http://203.0.113.10/Client/UserEdit?accountID={0}&r={1}", AppStaticHelper.AppStaticData.CurrentUserInfo.ID,System.Guid.NewGuid().ToString());
+            string url = string.Format(Properties.Settings.Default.cmuc_ClientPagesAddress + "/Client/UserEdit?accountID={0}&r={1}", AppStaticHelper.AppStaticData.CurrentUserInfo.ID,System.Guid.NewGuid().ToString());
             browser.Navigate(new Uri(url));
 
             HtmlBridge bridge = new HtmlBridge();
@@ -175,7 +175,7 @@ namespace Solredex.CC.CarteManageUserControl
             webBrowser = new WebBrowserOverlayWF(border);
             System.Windows.Forms.WebBrowser browser = webBrowser.WebBrowser;
             browser.IsWebBrowserContextMenuEnabled = false;//禁用右键
-            string url = string.Format("http://203.0.113.10/Client/ClientCompanyInfo?accountID={0}&r={1}", AppStaticHelper.AppStaticData.CurrentUserInfo.ID, System.Guid.NewGuid().ToString());
+            string url = string.Format(Properties.Settings.Default.cmuc_ClientPagesAddress + "/Client/ClientCompanyInfo?accountID={0}&r={1}", AppStaticHelper.AppStaticData.CurrentUserInfo.ID, System.Guid.NewGuid().ToString());
             browser.Navigate(new Uri(url));
             HtmlBridge bridge = new HtmlBridge();
             bridge.CompanyInfoSubmitEvent += new HtmlBridge.CompanyInfoSubmitDelegate(htmlbrideg_CompanyInfoSubmitEvent);

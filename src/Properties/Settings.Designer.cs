@@ -23,5 +23,14 @@ namespace Solredex.CC.CarteManageUserControl.Properties {
                 return ((string)(this["cmuc_UserInfoService_UserInfoService"]));
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://203.0.113.10")]
+        public string cmuc_ClientPagesAddress {
+            get {
+                return ((string)(this["cmuc_ClientPagesAddress"]));
+            }
+        }
     }
 }
