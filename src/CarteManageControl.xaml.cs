@@ -144,21 +144,21 @@ namespace Solredex.CC.CarteManageUserControl
             browser.Navigate(new Uri(url));
 
             HtmlBridge bridge = new HtmlBridge();
-            bridge.PersonalInfoSubmitEvent += new HtmlBridge.PersonalInfoSubmitDelegate(htmlbrideg_PersonalInfoSubmitEvent);
-            bridge.PersonalInfoCloseEvent += new HtmlBridge.PersonalInfoCloseDelegate(htmlbrideg_PersonalInfoCloseEvent);
+            bridge.PersonalInfoSubmitEvent += new HtmlBridge.PersonalInfoSubmitDelegate(htmlbridge_PersonalInfoSubmitEvent);
+            bridge.PersonalInfoCloseEvent += new HtmlBridge.PersonalInfoCloseDelegate(htmlbridge_PersonalInfoCloseEvent);
             browser.ObjectForScripting = bridge;
         }
 
-        void htmlbrideg_PersonalInfoSubmitEvent(int status)
+        void htmlbridge_PersonalInfoSubmitEvent(int status)
         {
             if (status > 0)
             {
                 UpdateLoadDataContext();
             }
-            htmlbrideg_PersonalInfoCloseEvent();
+            htmlbridge_PersonalInfoCloseEvent();
         }
 
-        void htmlbrideg_PersonalInfoCloseEvent()
+        void htmlbridge_PersonalInfoCloseEvent()
         {
             webBrowser.closeWindow();
             webBrowser = null;
@@ -178,21 +178,21 @@ namespace Solredex.CC.CarteManageUserControl
             string url = string.Format(Properties.Settings.Default.cmuc_ClientPagesAddress + "/Client/ClientCompanyInfo?accountID={0}&r={1}", AppStaticHelper.AppStaticData.CurrentUserInfo.ID, System.Guid.NewGuid().ToString());
             browser.Navigate(new Uri(url));
             HtmlBridge bridge = new HtmlBridge();
-            bridge.CompanyInfoSubmitEvent += new HtmlBridge.CompanyInfoSubmitDelegate(htmlbrideg_CompanyInfoSubmitEvent);
-            bridge.CompanyInfoCloseEvent += new HtmlBridge.CompanyInfoCloseDelegate(htmlbrideg_CompanyInfoCloseEvent);
+            bridge.CompanyInfoSubmitEvent += new HtmlBridge.CompanyInfoSubmitDelegate(htmlbridge_CompanyInfoSubmitEvent);
+            bridge.CompanyInfoCloseEvent += new HtmlBridge.CompanyInfoCloseDelegate(htmlbridge_CompanyInfoCloseEvent);
             browser.ObjectForScripting = bridge;
         }
 
-        void htmlbrideg_CompanyInfoSubmitEvent(int status)
+        void htmlbridge_CompanyInfoSubmitEvent(int status)
         {
             if (status > 0)
             {
                 UpdateLoadDataContext();
             }
-            htmlbrideg_CompanyInfoCloseEvent();
+            htmlbridge_CompanyInfoCloseEvent();
         }
 
-        void htmlbrideg_CompanyInfoCloseEvent()
+        void htmlbridge_CompanyInfoCloseEvent()
         {
             webBrowser.closeWindow();
             webBrowser = null;
